@@ -1,0 +1,3 @@
+namespace IxvoLio.Abp.Notice.Localization;
+
+public class NoticeResource;
