@@ -1,4 +1,4 @@
-// Stand-in for unserved ABP packages; no permission checks: no room for an Authorization stand-in.
+// Stand-in for unserved ABP packages; it checks no permissions.
 using AutoMapper;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
@@ -13,7 +13,7 @@ namespace Volo.Abp.Domain.Entities.Auditing
     public abstract class CreationAuditedAggregateRoot<TKey>
     {
         public TKey Id { get; set; }
-        public DateTime CreationTime { get; set; } = DateTime.Now;
+        public DateTime CreationTime { get; } = DateTime.Now;
     }
 }
 
@@ -57,7 +57,7 @@ namespace Volo.Abp.AutoMapper
 
     public static class AbpAutoMapperServiceCollectionExtensions
     {
-        public static IServiceCollection AddAutoMapperObjectMapper<TContext>(this IServiceCollection services) =>
+        public static void AddAutoMapperObjectMapper<TContext>(this IServiceCollection services) =>
             services.AddSingleton(provider => new MapperConfiguration(
                 c => c.AddMaps(provider.GetRequiredService<IOptions<AbpAutoMapperOptions>>().Value)).CreateMapper());
     }
@@ -85,8 +85,7 @@ namespace Volo.Abp.Application.Services
         protected IRepository<TEntity, TKey> Repository => repository;
         protected string GetPolicyName, GetListPolicyName, CreatePolicyName, UpdatePolicyName, DeletePolicyName;
 
-        protected virtual Task<IQueryable<TEntity>> CreateFilteredQueryAsync(TGetListInput input) =>
-            Repository.GetQueryableAsync();
+        protected abstract Task<IQueryable<TEntity>> CreateFilteredQueryAsync(TGetListInput input);
 
         protected virtual IQueryable<TEntity> ApplyDefaultSorting(IQueryable<TEntity> query) => query;
 

@@ -14,6 +14,9 @@ public class BlogPostAppService :
     public BlogPostAppService(IRepository<BlogPost, Guid> repository)
         : base(repository)
     {
+        CreatePolicyName = "NoticeManage.BlogPost.Create";
+        DeletePolicyName = "NoticeManage.BlogPost.Delete";
+        UpdatePolicyName = "NoticeManage.BlogPost.Update";
     }
 
     protected async override Task<IQueryable<BlogPost>> CreateFilteredQueryAsync(BlogPostListDto input)
