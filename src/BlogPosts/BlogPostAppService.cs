@@ -1,4 +1,3 @@
-using IxvoLio.Abp.Notice.BlogPosts;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
